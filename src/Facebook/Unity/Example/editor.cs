@@ -132,6 +132,10 @@ namespace Assets.GameLogic.ActionMenu
         /// </summary>
         public void ShowBuildMenu(RaycastHit buildPoint, UnityEngine.Transform buildingParent)
         {
+            // A taken triangle opens no build menu, so nothing can be bought for it.
+            if (!buildSlots.IsFree(buildPoint.triangleIndex))
+                return;
+
             // Destroy is deferred to the end of the frame, so old buttons stay children while the
             // new ones are added; the list is only clean from the next frame.
             foreach (UnityEngine.Transform child in actionList)
@@ -163,9 +167,8 @@ namespace Assets.GameLogic.ActionMenu
 
                         Vector3 buildPosition = GeneralUtils.ChangeMagnitude(hitTriangleCenter, buildPoint.point.magnitude);
 
-                        // Checked at click time, so a second building on a taken triangle is
-                        // refused without spawning, but the purchase has already been charged by
-                        // then.
+                        // Checked again at click time; a taken triangle lists no buttons, so it is
+                        // never charged.
                         if (!buildSlots.IsFree(buildPoint.triangleIndex))
                             return;
 

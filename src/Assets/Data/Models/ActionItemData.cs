@@ -1,0 +1,9 @@
+namespace Assets.Data.Models
+{
+    public class ActionItemData
+    {
+        public string title;
+        public string backgroundUrl;
+        public ActionLevelData[] levels;
+    }
+}

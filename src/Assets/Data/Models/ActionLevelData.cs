@@ -1,0 +1,7 @@
+namespace Assets.Data.Models
+{
+    public class ActionLevelData
+    {
+        public CostData cost;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Assets.Data.Models
+{
+    public class AllBuildingsData
+    {
+        public SingleBuildingData[] buildings;
+    }
+}

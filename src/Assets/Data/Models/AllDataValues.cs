@@ -1,0 +1,7 @@
+namespace Assets.Data.Models
+{
+    public class AllDataValues<T>
+    {
+        public T[] levels;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Assets.Data.Models.OtherActions
+{
+    public class HealingModel
+    {
+        public int health;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Assets.Data.Models.Upgrades
+{
+    public class UpgradeModel
+    {
+        public float value;
+    }
+}

@@ -1,0 +1,23 @@
+using Assets.Data.Models;
+using UnityEngine;
+
+namespace Assets.Data.Services
+{
+    public class ActionsService
+    {
+        public AllBuildingsData GetBuildingData()
+        {
+            return JsonUtility.FromJson<AllBuildingsData>(Resources.Load<TextAsset>("BuildingsData").text);
+        }
+
+        public ActionItemData GetCrystalHealingActionModel()
+        {
+            return GetUpgradeActionModel("CrystalHealingData");
+        }
+
+        public ActionItemData GetUpgradeActionModel(string path)
+        {
+            return JsonUtility.FromJson<ActionItemData>(Resources.Load<TextAsset>(path).text);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Assets.GameLogic.Actions
+{
+    public interface IActionMenuData
+    {
+        List<ActionButtonViewModel> GetActionMenuData();
+    }
+}

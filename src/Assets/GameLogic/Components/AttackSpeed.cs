@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Assets.GameLogic.Components
+{
+    public class AttackSpeed : MonoBehaviour
+    {
+        public float value;
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Assets.GameLogic.Components
+{
+    public class Damage : MonoBehaviour
+    {
+        public float value;
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Assets.GameLogic.Components
+{
+    public class ExplosionRadius : MonoBehaviour
+    {
+        public float value;
+    }
+}
