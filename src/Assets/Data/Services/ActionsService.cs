@@ -12,10 +12,10 @@ namespace Assets.Data.Services
 
         public ActionItemData GetCrystalHealingActionModel()
         {
-            return GetUpgradeActionModel("CrystalHealingData");
+            return GetActionModel("CrystalHealingData");
         }
 
-        public ActionItemData GetUpgradeActionModel(string path)
+        public ActionItemData GetActionModel(string path)
         {
             return JsonUtility.FromJson<ActionItemData>(Resources.Load<TextAsset>(path).text);
         }

@@ -28,7 +28,7 @@ namespace Assets.GameLogic.Upgrading.UpgradeableComponents
 
         public ActionItemData GetActionItemData()
         {
-            return new ActionsService().GetUpgradeActionModel(dataPath);
+            return new ActionsService().GetActionModel(dataPath);
         }
 
         public void ApplyLevel(int level)
