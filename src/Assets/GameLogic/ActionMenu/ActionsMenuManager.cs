@@ -59,7 +59,7 @@ namespace Assets.GameLogic.ActionMenu
             towerUpgradeManager = GameObject.FindGameObjectWithTag("TowerUpgradeManager").GetComponent<TowerUpgradeManager>();
         }
 
-        private void HideMenu(TKTapRecognizer recongnizer)
+        private void HideMenu(TKTapRecognizer recognizer)
         {
             // Taps on UI, including the menu's own buttons, must not close the menu, or a button
             // press would hide it before its click runs.
@@ -168,8 +168,8 @@ namespace Assets.GameLogic.ActionMenu
 
             if (iActionMenuData != null)
             {
-                List<ActionButtonViewModel> iActions = iActionMenuData.GetActionMenuData();
-                AddListToActions(actionList, iActions);
+                List<ActionButtonViewModel> actions = iActionMenuData.GetActionMenuData();
+                AddListToActions(actionList, actions);
             }
 
             actionsGameMenu.Show();
@@ -208,8 +208,6 @@ namespace Assets.GameLogic.ActionMenu
 
             Button button = tempActionButton.GetComponent<Button>();
 
-            ActionButtonViewModel modelCopy = actionModel;
-
             button.onClick.AddListener(() =>
             {
                 // Without enough of all three resources nothing is bought, but the menu still
@@ -217,7 +215,7 @@ namespace Assets.GameLogic.ActionMenu
                 if (gatheredResources.HasFunds(costGold, costTitanium, costWood))
                 {
                     gatheredResources.PurchaseIfPossible(costGold, costTitanium, costWood);
-                    modelCopy.OnClick();
+                    actionModel.OnClick();
 
                     GameLogic.InfoMessages.InfoMessageFactory.CreateToast("Purchased " + actionModel.Title, false);
                 }
