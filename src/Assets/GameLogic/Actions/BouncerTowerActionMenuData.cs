@@ -11,19 +11,19 @@ namespace Assets.GameLogic.Actions
     public class BouncerTowerActionMenuData : MonoBehaviour, IUpgradeActionsMenuData
     {
         [SerializeField]
-        private Assets.GameLogic.Components.Damage damage;
+        private Damage damage;
         [SerializeField]
-        private Assets.GameLogic.Components.RangeData range;
+        private RangeData range;
         [SerializeField]
-        private Assets.GameLogic.Components.AttackSpeed attackSpeed;
+        private AttackSpeed attackSpeed;
         [SerializeField]
-        private Assets.GameLogic.Components.BounceCount bounceCount;
+        private BounceCount bounceCount;
 
-        public List<Upgrading.UpgradeableComponents.IUpgrade> GetUpgradeModels(Upgrading.TowerUpgradeManager tum)
+        public List<IUpgrade> GetUpgradeModels(Upgrading.TowerUpgradeManager tum)
         {
             // Every upgrade reads its data under the same folder prefix; the trailing slash is
             // part of the path.
-            return new List<Upgrading.UpgradeableComponents.IUpgrade>
+            return new List<IUpgrade>
             {
                 new BounceCountUpgrade(tum, bounceCount, "BouncerTowerUpgradeData/"),
                 new DamageUpgrade(tum, damage, "BouncerTowerUpgradeData/"),

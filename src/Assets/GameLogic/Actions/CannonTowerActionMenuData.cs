@@ -11,19 +11,19 @@ namespace Assets.GameLogic.Actions
     public class CannonTowerActionMenuData : MonoBehaviour, IUpgradeActionsMenuData
     {
         [SerializeField]
-        private Assets.GameLogic.Components.Damage damage;
+        private Damage damage;
         [SerializeField]
-        private Assets.GameLogic.Components.RangeData range;
+        private RangeData range;
         [SerializeField]
-        private Assets.GameLogic.Components.AttackSpeed attackSpeed;
+        private AttackSpeed attackSpeed;
         [SerializeField]
-        private Assets.GameLogic.Components.ExplosionRadius explosionRadius;
+        private ExplosionRadius explosionRadius;
 
-        public List<Upgrading.UpgradeableComponents.IUpgrade> GetUpgradeModels(Upgrading.TowerUpgradeManager tum)
+        public List<IUpgrade> GetUpgradeModels(Upgrading.TowerUpgradeManager tum)
         {
             // All four upgrades share the "CannonTowerUpgradeData/" prefix, trailing slash
             // included.
-            return new List<Upgrading.UpgradeableComponents.IUpgrade>
+            return new List<IUpgrade>
             {
                 new ExplosionRadiusUpgrade(tum, explosionRadius, "CannonTowerUpgradeData/"),
                 new DamageUpgrade(tum, damage, "CannonTowerUpgradeData/"),

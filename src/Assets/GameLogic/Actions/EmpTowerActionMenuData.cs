@@ -21,11 +21,11 @@ namespace Assets.GameLogic.Actions
 
         private Upgrading.TowerUpgradeManager towerUpgradeManager;
 
-        public List<Upgrading.UpgradeableComponents.IUpgrade> GetUpgradeModels(Upgrading.TowerUpgradeManager tum)
+        public List<IUpgrade> GetUpgradeModels(Upgrading.TowerUpgradeManager tum)
         {
             // All four upgrades share the "EmpTowerUpgradeData/" prefix; the tum argument is used,
             // not the field.
-            return new List<Upgrading.UpgradeableComponents.IUpgrade>
+            return new List<IUpgrade>
             {
                 new SilenceUpgrade(tum, silence, "EmpTowerUpgradeData/"),
                 new DamageUpgrade(tum, damage, "EmpTowerUpgradeData/"),
