@@ -32,8 +32,6 @@ namespace Facebook.Unity.Example
         /// </summary>
         void CallFBPay()
         {
-            FacebookDelegate<IPayResult> callback = HandleResult;
-
             // An empty product field is still sent as is; nothing here checks it before the call.
             FB.Canvas.Pay(
                         payProduct,            // Product
@@ -44,7 +42,7 @@ namespace Facebook.Unity.Example
                         null,                           // Request ID
                         null,                           // Pricepoint ID
                         null,                           // Test Currency
-                       callback
+                       HandleResult
                 );
         }
     }
